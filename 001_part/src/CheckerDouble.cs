@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+
+class CheckerDouble
+{
+    static void Main(string[] args)
+    {
+
+        string inputFile = args[0];
+        string outFile    = args[1];
+        string testFile    = args[2];
+        string gradeFile    = args[3];
+
+        int grade = 0;
+        
+        if (File.Exists(inputFile)) 
+        {
+
+            StreamReader inStr  = new StreamReader(outFile),
+                         testStr  = new StreamReader(testFile),
+                         addStr  = new StreamReader(inputFile);
+
+            string test = testStr.ReadLine();
+            // This runs outside the try blocks, so an empty or unparsable test line stops the
+            // program before any grade file is written.
+            double doubleTest = double.Parse(test.Trim());
+
+            try 
+            {
+                string add = addStr.ReadToEnd();
+                Console.WriteLine(add);
+
+                int i;
+                // Skips to the first digit, so a sign or leading dot is dropped: "-3" is read as 3
+                // and ".5" as 5.
+                for (i=0; (i<add.Length) && ((add[i] < '0') || (add[i]) > '9'); i++);
+
+                // If the output has no digit, the grade stays 0.
+                if (i < add.Length) 
+                {
+                    String cluster = string.Empty;
+
+                    // Takes digits and dots only, so "1.2.3" fails to parse and scores 0.
+                    for (;(i<add.Length) && (((add[i] >= '0') && (add[i] <= '9')) || (add[i] == '.'));i++)                        
+                        cluster += add[i];
+    
+                    try
+                    {
+
+                        double addedValue = double.Parse(cluster);
+
+                        if (Math.Abs(doubleTest - addedValue) <= 0.01)
+                            grade = 10; //Good answer!
+                        else
+                            grade = 0; //Bad answer!
+
+                    }
+                    catch(Exception) { 
+                        grade = 0;
+                    }
+                }
+            } 
+            catch(Exception) { 
+                grade = 0;
+            }
+
+            testStr.Close();
+            addStr.Close();
+            inStr.Close();
+		}
+
+        // Clean up
+        if (File.Exists(gradeFile)) File.Delete(gradeFile);
+
+        // Write out the grade file
+        StreamWriter grd = new StreamWriter(gradeFile);
+        grd.WriteLine(grade);
+        grd.Close();
+
+    }
+}
