@@ -35,8 +35,10 @@ public class CheckerTests
     [InlineData(null, 0)]
     public void CheckerDoubleGrades(string output, int grade) => Assert.Equal(grade, Grade("CheckerDouble", output, "2.5\n"));
 
-    [Fact]
-    public void CheckerIntGradesRightAnswerTen() => Assert.Equal(10, Grade("CheckerInt", "42\n", "42\n"));
+    [Theory]
+    [InlineData("42\n", "42\n")]
+    [InlineData("ans -42.", "-42\n")]
+    public void CheckerIntGradesRightAnswerTen(string output, string expected) => Assert.Equal(10, Grade("CheckerInt", output, expected));
 
     [Theory]
     [InlineData("ans 42.", 10)]

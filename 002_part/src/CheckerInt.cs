@@ -42,11 +42,12 @@ class CheckerInt
                 if (position < readOut.Length)
                 {
                     long userLine = 0;
-                    // Only digits are read and a minus sign is passed over, so "ans -42." reads as
-                    // 42.
+                    // Only digits are read; a minus sign just before them makes the value negative,
+                    // so "ans -42." reads as -42.
+                    long sign = (position > 0 && readOut[position - 1] == '-') ? -1 : 1;
                     while (position < readOut.Length &&
                         (readOut[position] >= '0' && readOut[position] <= '9'))
-                        userLine = userLine * 10 + (readOut[position++] - '0');
+                        userLine = userLine * 10 + sign * (readOut[position++] - '0');
                     //mark the line once we have the users answer
                     if (correctLine == userLine)
                         mark = 10;
