@@ -25,8 +25,10 @@ public class CheckerTests
         return grade;
     }
 
-    [Fact]
-    public void CheckerDoubleGradesRightAnswerTen() => Assert.Equal(10, Grade("CheckerDouble", "2.5\n", "2.5\n"));
+    [Theory]
+    [InlineData("2.5\n")]
+    [InlineData("-2.5\n")]
+    public void CheckerDoubleGradesRightAnswerTen(string answer) => Assert.Equal(10, Grade("CheckerDouble", answer, answer));
 
     [Theory]
     [InlineData("2.509\n", 10)]

@@ -31,14 +31,14 @@ class CheckerDouble
                 Console.WriteLine(add);
 
                 int i;
-                // Skips to the first digit, so a sign or leading dot is dropped: "-3" is read as 3
-                // and ".5" as 5.
+                // Skips to the first digit, so a leading dot is dropped: ".5" is read as 5. A minus
+                // sign just before that digit is kept, so "-3" is read as -3.
                 for (i=0; (i<add.Length) && ((add[i] < '0') || (add[i]) > '9'); i++);
 
                 // If the output has no digit, the grade stays 0.
                 if (i < add.Length) 
                 {
-                    String cluster = string.Empty;
+                    String cluster = (i > 0 && add[i - 1] == '-') ? "-" : string.Empty;
 
                     // Takes digits and dots only, so "1.2.3" fails to parse and scores 0.
                     for (;(i<add.Length) && (((add[i] >= '0') && (add[i] <= '9')) || (add[i] == '.'));i++)                        
