@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -29,6 +30,15 @@ public class CheckerTests
     [InlineData("2.5\n")]
     [InlineData("-2.5\n")]
     public void CheckerDoubleGradesRightAnswerTen(string answer) => Assert.Equal(10, Grade("CheckerDouble", answer, answer));
+
+    [Fact]
+    public void CheckerDoubleReadsDotAsDecimalPointInAnyCulture()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { Assert.Equal(10, Grade("CheckerDouble", "2.50\n", "2.5\n")); }
+        finally { CultureInfo.CurrentCulture = culture; }
+    }
 
     [Theory]
     [InlineData("2.509\n", 10)]

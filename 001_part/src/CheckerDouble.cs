@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 
 class CheckerDouble
 {
@@ -23,7 +24,7 @@ class CheckerDouble
             string test = testStr.ReadLine();
             // This runs outside the try blocks, so an empty or unparsable test line stops the
             // program before any grade file is written.
-            double doubleTest = double.Parse(test.Trim());
+            double doubleTest = double.Parse(test.Trim(), CultureInfo.InvariantCulture);
 
             try 
             {
@@ -47,7 +48,7 @@ class CheckerDouble
                     try
                     {
 
-                        double addedValue = double.Parse(cluster);
+                        double addedValue = double.Parse(cluster, CultureInfo.InvariantCulture);
 
                         if (Math.Abs(doubleTest - addedValue) <= 0.01)
                             grade = 10; //Good answer!
