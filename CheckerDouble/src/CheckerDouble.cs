@@ -7,19 +7,19 @@ class CheckerDouble
     static void Main(string[] args)
     {
 
-        string inputFile = args[0];
-        string outFile    = args[1];
+        string userFile = args[0];
+        string dataFile    = args[1];
         string testFile    = args[2];
         string gradeFile    = args[3];
 
         int grade = 0;
         
-        if (File.Exists(inputFile)) 
+        if (File.Exists(userFile)) 
         {
 
-            StreamReader inStr  = new StreamReader(outFile),
+            StreamReader inStr  = new StreamReader(dataFile),
                          testStr  = new StreamReader(testFile),
-                         addStr  = new StreamReader(inputFile);
+                         userStr  = new StreamReader(userFile);
 
             string test = testStr.ReadLine();
             // This runs outside the try blocks, so an empty or unparsable test line stops the
@@ -28,29 +28,29 @@ class CheckerDouble
 
             try 
             {
-                string add = addStr.ReadToEnd();
-                Console.WriteLine(add);
+                string userOutput = userStr.ReadToEnd();
+                Console.WriteLine(userOutput);
 
                 int i;
                 // Skips to the first digit, so a leading dot is dropped: ".5" is read as 5. A minus
                 // sign just before that digit is kept, so "-3" is read as -3.
-                for (i=0; (i<add.Length) && ((add[i] < '0') || (add[i]) > '9'); i++);
+                for (i=0; (i<userOutput.Length) && ((userOutput[i] < '0') || (userOutput[i]) > '9'); i++);
 
                 // If the output has no digit, the grade stays 0.
-                if (i < add.Length) 
+                if (i < userOutput.Length) 
                 {
-                    String cluster = (i > 0 && add[i - 1] == '-') ? "-" : string.Empty;
+                    String number = (i > 0 && userOutput[i - 1] == '-') ? "-" : string.Empty;
 
                     // Takes digits and dots only, so "1.2.3" fails to parse and scores 0.
-                    for (;(i<add.Length) && (((add[i] >= '0') && (add[i] <= '9')) || (add[i] == '.'));i++)                        
-                        cluster += add[i];
+                    for (;(i<userOutput.Length) && (((userOutput[i] >= '0') && (userOutput[i] <= '9')) || (userOutput[i] == '.'));i++)                        
+                        number += userOutput[i];
     
                     try
                     {
 
-                        double addedValue = double.Parse(cluster, CultureInfo.InvariantCulture);
+                        double userValue = double.Parse(number, CultureInfo.InvariantCulture);
 
-                        if (Math.Abs(doubleTest - addedValue) <= 0.01)
+                        if (Math.Abs(doubleTest - userValue) <= 0.01)
                             grade = 10; //Good answer!
                         else
                             grade = 0; //Bad answer!
@@ -66,7 +66,7 @@ class CheckerDouble
             }
 
             testStr.Close();
-            addStr.Close();
+            userStr.Close();
             inStr.Close();
 		}
 
