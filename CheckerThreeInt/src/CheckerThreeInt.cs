@@ -5,19 +5,19 @@ class CheckerThreeInt
 {
     static void Main(string[] args)
     {
-        // Argument order: contestant output, cheat, expected, result.
-        string inputFile = args[0];
-        string cheatFile = args[1];
+        // Argument order: contestant output, input data, expected, result.
+        string userFile = args[0];
+        string dataFile = args[1];
         string correctFile = args[2];
         string resultFile = args[3];
 
         int result = 0;
         // With no contestant output, the score stays zero and is still written.
-        if(File.Exists(inputFile))
+        if(File.Exists(userFile))
         {
-            StreamReader cheat = new StreamReader(cheatFile);
+            StreamReader data = new StreamReader(dataFile);
             StreamReader correct = new StreamReader(correctFile);
-            StreamReader user = new StreamReader(inputFile);
+            StreamReader user = new StreamReader(userFile);
 
             string sLine = correct.ReadLine();
             long corr1 = Int64.Parse(sLine.Trim());
@@ -40,14 +40,14 @@ class CheckerThreeInt
                 else
                     result = 0;
             }
-            catch(Exception e)
+            catch(Exception)
             {
                 result = 0;
             }
 
            correct.Close();
            user.Close();
-           cheat.Close();
+           data.Close();
          }
          
         if(File.Exists(resultFile))
